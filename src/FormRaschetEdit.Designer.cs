@@ -1,0 +1,158 @@
+#pragma warning disable 109
+namespace ReqMoney {
+    using System;
+    using System.Data;
+    using System.Resources;
+    using System.Windows.Forms;
+    
+    
+    public partial class FormRaschetEdit : System.Windows.Forms.Form {
+        
+        private System.Windows.Forms.ToolStrip toolStripRaschet;
+        private System.Windows.Forms.ToolStripButton toolStripButtonExit;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label labelMedOffice;
+        private System.Windows.Forms.Label labelDateRaschet;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label labelYearRaschet;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelRaschet;
+        private System.Windows.Forms.TextBox textBoxExFIO;
+        private System.Windows.Forms.TextBox textBoxExPost;
+        private System.Windows.Forms.TextBox textBoxBoss;
+        private System.Windows.Forms.Label labelSumRaschet;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.TabControl tabControlSubUsl;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.DataGridView dataGridViewRaschet;
+        private System.Data.DataSet dataSetForGrid;
+        private System.Data.DataTable dataTable5;
+        private System.Data.DataColumn dataColumn59;
+        private System.Data.DataColumn dataColumn60;
+        private System.Data.DataColumn dataColumn61;
+        private System.Data.DataColumn dataColumn62;
+        private System.Data.DataColumn dataColumn63;
+        private System.Data.DataColumn dataColumn64;
+        private System.Data.DataColumn dataColumn65;
+        private System.Data.DataColumn dataColumn66;
+        private System.Data.DataColumn dataColumn67;
+        private System.Data.DataColumn dataColumn68;
+        private System.Data.DataColumn dataColumn69;
+        private System.Data.DataColumn dataColumn70;
+        private System.Data.DataColumn dataColumn71;
+        private System.Data.DataColumn dataColumn72;
+        private System.Windows.Forms.BindingSource bindingSourceForGrid;
+        private System.Data.DataColumn dataColumn73;
+        private System.Windows.Forms.ToolStripButton toolStripButtonPokvartal;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorPrognoz;
+        private System.Windows.Forms.ToolStripButton toolStripButtonSaveRaschet;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton toolStripButtonPrint;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripButton toolStripButtonExport;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Button buttonClear;
+        private System.Windows.Forms.Button buttonFindPrev;
+        private System.Windows.Forms.Button buttonFindNext;
+        private System.Windows.Forms.TextBox textBoxTemplate;
+        private System.Windows.Forms.Label labelRaznPlan;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label labelRaznY;
+        private System.Windows.Forms.Label labelRazn4;
+        private System.Windows.Forms.Label labelRazn3;
+        private System.Windows.Forms.Label labelRazn2;
+        private System.Windows.Forms.Label labelRazn1;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label labelFactY;
+        private System.Windows.Forms.Label labelPlanY;
+        private System.Windows.Forms.Label labelSumma4;
+        private System.Windows.Forms.Label labelFact4;
+        private System.Windows.Forms.Label labelPlan4;
+        private System.Windows.Forms.Label labelSumma3;
+        private System.Windows.Forms.Label labelFact3;
+        private System.Windows.Forms.Label labelPlan3;
+        private System.Windows.Forms.Label labelSumma2;
+        private System.Windows.Forms.Label labelFact2;
+        private System.Windows.Forms.Label labelPlan2;
+        private System.Windows.Forms.Label labelSumma1;
+        private System.Windows.Forms.Label labelFact1;
+        private System.Windows.Forms.Label labelPlan1;
+        private System.Windows.Forms.Label labelSummAll;
+        private System.Windows.Forms.Label labelNotFinded;
+        private System.Windows.Forms.Label labelSumPrognoz;
+        private System.Windows.Forms.Label labelPrognoz;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripButton toolStripButtonPrognoz;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialogExport;
+        private System.Windows.Forms.ToolStripButton toolStripButtonAmbulator;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorAmbulator;
+        private System.Windows.Forms.Label labelSumAmbulator;
+        private System.Windows.Forms.Label labelAmbulator;
+        private System.Windows.Forms.Button buttonLimit;
+        private System.Data.DataColumn dataColumn1;
+        private System.Windows.Forms.Label labelSumPodushFin;
+        private System.Windows.Forms.Label labelPodushFin;
+        private System.Windows.Forms.StatusStrip statusStripRaschet;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLimit;
+        private System.Windows.Forms.Button buttonFactData;
+        private System.Windows.Forms.Label labelPeriodFact;
+        private System.Windows.Forms.Label label9;
+        private System.Data.DataSet dataSetAmbul;
+        private System.Data.DataTable dataTable1;
+        private System.Data.DataColumn dataColumn2;
+        private System.Data.DataColumn dataColumn3;
+        private System.Data.DataTable dataTable2;
+        private System.Data.DataColumn dataColumn5;
+        private System.Data.DataColumn dataColumn6;
+        private System.Data.DataSet dataSetGroupMU;
+        private System.Data.DataTable dataTable3;
+        private System.Data.DataColumn dataColumn10;
+        private System.Data.DataColumn dataColumn11;
+        private System.Data.DataColumn dataColumn17;
+        private System.Data.DataColumn dataColumn18;
+        private System.Data.DataColumn dataColumn19;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cODENDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cODESDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nAMEUSLDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn vIDVDDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nAMEVDDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dATETARDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn tARIFDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn kOLK1DataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn kOLK2DataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn kOLK3DataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn kOLK4DataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn kOLVODataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn sUMMADataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn iDSUBUSLDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ALIENPERCENT;
+        private System.Windows.Forms.Label labelOverflow2;
+        private System.Windows.Forms.Label labelOverflow1;
+        private System.Windows.Forms.Label labelOverflow3;
+        private System.EventHandler eventHandler;
+        public System.Data.DataSet dataSetUslMedPom;
+        public System.Data.DataSet dataSetMedusluges;
+        public System.Data.DataSet dataSetLimits;
+        public System.Data.DataSet dataSetPrognoses;
+        
+        protected override void Dispose(bool disposing) {
+            if (disposing && components != null) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
+#pragma warning restore 109
