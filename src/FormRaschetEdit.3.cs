@@ -6,8 +6,6 @@ namespace ReqMoney
 {
     public partial class FormRaschetEdit : Form
     {
-        private FormDataSets fds;
-
         #region Вспомогательные функции
 
         // проверка лимита по мед.услуге для введенного значения

@@ -15,7 +15,7 @@ namespace ReqMoney
             dataGridViewRaschet.EndEdit();
             SaveRaschet();
 
-            if (!IsRaznYes)
+            if (IsRaznYes)
             { MessageBox.Show("Экспорт в файл будет доступен после полного заполнения расчета.", "Неполное заполнение расчета", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
             // This check shows its own message listing each exceeded sum before the message below.
@@ -228,7 +228,7 @@ namespace ReqMoney
             }
             else
             {
-                if (!IsRaznYes)
+                if (IsRaznYes)
                 { MessageBox.Show("Просмотр сумм по амбулаторной помощи будет доступен после полного заполнения расчета.", "Неполное заполнение расчета", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
                 FormAmbulator formAmbulator = new FormAmbulator();

@@ -524,13 +524,13 @@ namespace ReqMoney
 			}
 
 			// This runs on every close, saved or not.
-			if (a != null) a(this, new EventArgs());
+			if (eventHandler != null) eventHandler(this, new EventArgs());
         }
 
 		public event System.EventHandler FormClosedHandler
 		{
-			add { a += value; }
-			remove { a -= value; }
+			add { eventHandler += value; }
+			remove { eventHandler -= value; }
 		}
     }
 }

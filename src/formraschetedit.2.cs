@@ -673,8 +673,9 @@ namespace ReqMoney
 
         /// <summary>
         /// A blank entry is cleared without a message, and any other unparsable text is reported
-        /// and then cleared. In both cases the cell becomes DBNull and the edit is ended, so the
-        /// grid does not stay in error.
+        /// and then cleared. In both cases the cell becomes DBNull and the edit is cancelled, so the
+        /// grid does not stay in error (ending it would parse the empty text again), and the row is
+        /// recounted as after any edit.
         /// </summary>
         private void dataGridViewRaschet_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
@@ -683,7 +684,8 @@ namespace ReqMoney
                                 "'.", "Ошибка при вводе", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((DataGridView)sender).CurrentCell.Value = DBNull.Value;
             ((DataGridView)sender).RefreshEdit();
-            ((DataGridView)sender).EndEdit();
+            ((DataGridView)sender).CancelEdit();
+            dataGridViewRaschet_CellEndEdit(sender, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
         }
     }
 }
