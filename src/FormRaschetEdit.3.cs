@@ -176,7 +176,7 @@ namespace ReqMoney
             dataGridViewRaschet.EndEdit();
             SaveRaschet();
             CheckOverflowStacDnst();
-            System.Windows.Forms.MessageBox.Show("Расчет сохранен.", "Сохранение расчета", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (isRaschetSaved) System.Windows.Forms.MessageBox.Show("Расчет сохранен.", "Сохранение расчета", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         
         // поквартальное распределение

@@ -39,6 +39,7 @@ namespace ReqMoney
 					FormPrintSelect dlg = new FormPrintSelect();
 					dlg.ShowDialog();
 					TypeReport = dlg.TypeReport;
+					dlg.Dispose();
 				}
 				
 				// An empty type means the dialog was closed without a choice; nothing is opened.
@@ -94,7 +95,7 @@ namespace ReqMoney
 					
 					// For quarters 1 to 3 the last 10 characters of the period name are dropped
 					// before it goes into the "факт" caption; quarter 4 keeps the full name.
-					if(PeriodQuar == 4) str6 = strPeriodName; else str6 = strPeriodName.Substring(0, strPeriodName.Length - 10);
+					if(PeriodQuar == 4) str6 = strPeriodName; else if(PeriodQuar > 0) str6 = strPeriodName.Substring(0, strPeriodName.Length - 10);
 				
 					if(PeriodQuar == 0)
 					{
@@ -179,8 +180,8 @@ namespace ReqMoney
 									}
 									
 									// Each fixed amount gets a row only when it is non-zero. The
-									// value goes into the str3 column and is repeated in the sum
-									// column.
+									// value goes into the str3 column, when that quarter is shown,
+									// and into the sum column.
 									if(SumPodushFin != 0.0m)
 									{
 										E.SetMerge("B" + num.ToString() + ":D" + num.ToString(), true);
@@ -193,7 +194,7 @@ namespace ReqMoney
 										E.SetSizeFont("E" + num.ToString(), 8);
 										E.SetValue("E" + num.ToString(), "сумма (руб.)");
 										E.SetNumberFormat("F" + num.ToString() + ":" + dcKv1 + num.ToString(), "# ##0,00");
-										E.SetValue(str3 + num.ToString(), SumPodushFin.ToString());
+										if(str3 != "") E.SetValue(str3 + num.ToString(), SumPodushFin.ToString());
 										E.SetValue(dcKv1 + num.ToString(), SumPodushFin.ToString());
 										
 										num++;
@@ -218,7 +219,7 @@ namespace ReqMoney
 										E.SetSizeFont("E" + num.ToString(), 8);
 										E.SetValue("E" + num.ToString(), "сумма (руб.)");
 										E.SetNumberFormat("F" + num.ToString() + ":" + dcKv1 + num.ToString(), "# ##0,00");
-										E.SetValue(str3 + num.ToString(), SumNotPrik.ToString());
+										if(str3 != "") E.SetValue(str3 + num.ToString(), SumNotPrik.ToString());
 										E.SetValue(dcKv1 + num.ToString(), SumNotPrik.ToString());
 										
 										num++;
@@ -256,7 +257,7 @@ namespace ReqMoney
 											E.SetSizeFont("E" + num.ToString(), 8);
 											E.SetValue("E" + num.ToString(), "сумма (руб.)");
 											E.SetNumberFormat("F" + num.ToString() + ":" + dcKv1 + num.ToString(), "# ##0,00");
-											E.SetValue(str3 + num.ToString(), Summm.ToString());
+											if(str3 != "") E.SetValue(str3 + num.ToString(), Summm.ToString());
 											E.SetValue(dcKv1 + num.ToString(), Summm.ToString());
 											
 											num++;
@@ -518,7 +519,7 @@ namespace ReqMoney
 										E.SetSizeFont("E" + num.ToString(), 8);
 										E.SetValue("E" + num.ToString(), "сумма (руб.)");
 										E.SetNumberFormat("F" + num.ToString() + ":" + dcKv1 + num.ToString(), "# ##0,00");
-										E.SetValue(str3 + num.ToString(), SumAmbSvoi.ToString());
+										if(str3 != "") E.SetValue(str3 + num.ToString(), SumAmbSvoi.ToString());
 										E.SetValue(dcKv1 + num.ToString(), SumAmbSvoi.ToString());
 										
 										num++;
@@ -542,7 +543,7 @@ namespace ReqMoney
 										E.SetSizeFont("E" + num.ToString(), 8);
 										E.SetValue("E" + num.ToString(), "сумма (руб.)");
 										E.SetNumberFormat("F" + num.ToString() + ":" + dcKv1 + num.ToString(), "# ##0,00");
-										E.SetValue(str3 + num.ToString(), SumAmbChuzhie.ToString());
+										if(str3 != "") E.SetValue(str3 + num.ToString(), SumAmbChuzhie.ToString());
 										E.SetValue(dcKv1 + num.ToString(), SumAmbChuzhie.ToString());
 										
 										num++;
@@ -566,7 +567,7 @@ namespace ReqMoney
 										E.SetSizeFont("E" + num.ToString(), 8);
 										E.SetValue("E" + num.ToString(), "сумма (руб.)");
 										E.SetNumberFormat("F" + num.ToString() + ":" + dcKv1 + num.ToString(), "# ##0,00");
-										E.SetValue(str3 + num.ToString(), SumAmbFinRes.ToString());
+										if(str3 != "") E.SetValue(str3 + num.ToString(), SumAmbFinRes.ToString());
 										E.SetValue(dcKv1 + num.ToString(), SumAmbFinRes.ToString());
 										
 										num++;
@@ -745,7 +746,7 @@ namespace ReqMoney
 													}
 													else
 													{
-														E.SetNumberFormat(str3 + num.ToString(), "# ##0,00");
+														if(str3 != "") E.SetNumberFormat(str3 + num.ToString(), "# ##0,00");
 														if(str3 != "") E.SetValue(str3 + S1, (TARIFF * col_kolk4).ToString());
 													}
 													E.SetNumberFormat(dcKv1 + num.ToString(), "# ##0,00");

@@ -432,7 +432,7 @@ namespace ReqMoney
 
 			string strFactPeriod = "";
 			if (PeriodQuar == 4) strFactPeriod = strPeriodName;
-			else strFactPeriod = strPeriodName.Substring(0, strPeriodName.Length - 10);
+			else if (PeriodQuar > 0) strFactPeriod = strPeriodName.Substring(0, strPeriodName.Length - 10);
 
 			// Quarters up to the reporting period hold actual data and are locked. Only the first
 			// locked column carries the period name; the rest show "-".

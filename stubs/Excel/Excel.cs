@@ -1,7 +1,8 @@
 // A stand-in for Microsoft Excel's automation object ("Excel.Application"), for runs and tests of
 // ReqMoney on machines without Excel. It is not part of the program: ReqMoney does not reference it;
 // its DLL lies beside ReqMoney.exe, where Interaction.CreateObject finds it under Mono.
-// Only the members ExcelMethod calls. Cells keep what is written and formatting is kept per range.
+// Only the members ExcelMethod calls. Cells keep what is written and formatting is kept per range;
+// an address that is not a cell, a cell range or a column range fails as in Excel.
 // Setting Visible to true writes, for each workbook, its template's file name and then every filled
 // cell as ADDRESS<TAB>value, by row and then column, to Console.Out.
 using System;
@@ -9,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 
 namespace Excel
 {
@@ -79,6 +81,8 @@ namespace Excel
 			get
 			{
 				address = address.ToUpperInvariant();
+				if (!Regex.IsMatch(address, "^([A-Z]+[0-9]+(:[A-Z]+[0-9]+)?|[A-Z]+:[A-Z]+)$"))
+					throw new COMException("Exception from HRESULT: 0x800A03EC", unchecked((int)0x800A03EC));
 				Range r;
 				if (!List.TryGetValue(address, out r))
 					List.Add(address, r = new Range(address));

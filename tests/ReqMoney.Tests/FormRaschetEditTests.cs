@@ -62,6 +62,26 @@ namespace ReqMoney.Tests
 		}
 
 		[Fact]
+		public void OpenOfACalculationWithoutItsHeaderRowLocksNoQuarter()
+		{
+			Action noHeader = () =>
+			{
+				DataSet ds = SavedData();
+				ds.Tables["PROPERTY"].Rows.Remove(ds.Tables["PROPERTY"].Select("ID_RASCHET = 2").Single());
+				ds.WriteXml(Session.DataFile("RASCHET101.xml"), XmlWriteMode.WriteSchema);
+			};
+			Session.Run(() =>
+			{
+				using (Session s = new Session(noHeader, "101", "2026", "2"))
+				{
+					Assert.Equal("", s.Text("labelPeriodFact"));
+					Assert.Equal(2, s.Get<TabControl>("tabControlSubUsl").TabCount);
+					Assert.False(s.Grid.Columns["kOLK1DataGridViewTextBoxColumn"].ReadOnly);
+				}
+			});
+		}
+
+		[Fact]
 		public void StartWithMissingOrWrongArgumentsBuildsNoForm()
 		{
 			Assert.Null(Program.CreateForm(new[] { "101", "2026" }));
@@ -102,10 +122,9 @@ namespace ReqMoney.Tests
 					try
 					{
 						s.Click("toolStripButtonSaveRaschet");
-						Assert.Equal(2, s.Messages.Count);
-						Assert.StartsWith("Ошибка при сохранении расчета|", s.Messages[0]);
+						Assert.StartsWith("Ошибка при сохранении расчета|", s.Messages.Single());
 						s.Click("toolStripButtonExit");
-						Assert.Equal("Сохранение расчета|Сохранить расчет ?", s.Messages[2]);
+						Assert.Equal("Сохранение расчета|Сохранить расчет ?", s.Messages[1]);
 					}
 					finally { Directory.Delete(Session.DataFile("RASCHET101.xml")); }
 				}

@@ -95,6 +95,30 @@ namespace ReqMoney.Tests
 		}
 
 		[Fact]
+		public void ViewFormOfAFourthQuarterPeriodPutsTheSumsInTheSumColumn()
+		{
+			Action fourthQuarter = () =>
+			{
+				DataSet ds = new DataSet();
+				ds.ReadXml(Session.DataFile("RASCHET101.xml"), XmlReadMode.ReadSchema);
+				ds.Tables["PROPERTY"].Select("ID_RASCHET = 1").Single()["PERIOD"] = "20264";
+				ds.WriteXml(Session.DataFile("RASCHET101.xml"), XmlWriteMode.WriteSchema);
+			};
+			Session.Run(() =>
+			{
+				using (Session s = new Session(fourthQuarter, "101", "2026", "1"))
+				{
+					List<string> sheet = Print(s, "radioButtonView");
+					Assert.Equal(new[] { "Печать расчета|Сформировать форму для просмотра отчета (по медуслугам)" }, s.Messages);
+					Assert.Equal("факт 2026 год", Cell(sheet, "F6"));
+					Assert.Equal(Money(1500000.00m), Cell(sheet, "H" + RowOf(sheet, "Сумма по подушевому нормативу")));
+					Assert.Equal(Money(1200000.00m), Cell(sheet, "H" + RowOf(sheet, "Финансовое обеспечение ФАП (рублей)")));
+					Assert.Equal(Money(7585000.00m), Cell(sheet, "H" + RowOf(sheet, "ИТОГО по медицинской организации")));
+				}
+			});
+		}
+
+		[Fact]
 		public void PrintIsRefusedWhileDifferencesRemain()
 		{
 			Session.Run(() =>
